@@ -22,7 +22,7 @@ namespace jpgconv
 
             if (File.Exists(path))
             {
-                FileInfo checker = new FileInfo(@path);
+                FileInfo checker = new FileInfo(path);
                 // Only files over 1048576 bytes (one megabyte) are shrunk; smaller or missing
                 // files are left untouched and nothing is printed.
                 if (checker.Length > 1048576)
