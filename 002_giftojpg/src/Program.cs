@@ -8,11 +8,11 @@ namespace giftojpg {
         static void Main(string[] args) {
             // Expected arguments: <inputPath> <jpgPath>
             string inPath  = args[0];
-            string tmpJpg  = args[1];
+            string jpgPath = args[1];
             // For an animated GIF, Save writes only the active frame, normally the first, into the
             // JPEG.
             using (Image img = Image.FromFile(inPath))
-                img.Save(tmpJpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Save(jpgPath, System.Drawing.Imaging.ImageFormat.Jpeg);
         }
     }
 }
